@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.UI;
 using Welvidor.RevitAPI.Unit.ForgeEmulate;
 
 namespace Welvidor.RevitAPI.Unit.ForgeSupport

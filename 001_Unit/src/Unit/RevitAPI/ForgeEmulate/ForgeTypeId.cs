@@ -1,0 +1,47 @@
+using System;
+
+namespace Welvidor.RevitAPI.Unit.ForgeEmulate
+{
+    /// <summary>
+    /// ForgeTypeId is analog of Revit's ForgeTypeId: an identifier of a spec or a parameter group by its TypeId string.
+    /// Two ids with the same TypeId are equal.
+    /// </summary>
+    public class ForgeTypeId : IEquatable<ForgeTypeId>
+    {
+        public ForgeTypeId()
+            : this(String.Empty)
+        {
+        }
+
+        public ForgeTypeId(String typeId)
+        {
+            if (typeId == null)
+            {
+                throw new ArgumentException("typeId is null");
+            }
+            this.typeId = typeId;
+        }
+
+        public String TypeId
+        {
+            get { return typeId; }
+        }
+
+        public bool Equals(ForgeTypeId other)
+        {
+            return other != null && typeId == other.typeId;
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ForgeTypeId);
+        }
+
+        public override int GetHashCode()
+        {
+            return typeId.GetHashCode();
+        }
+
+        private String typeId;
+    }
+}
