@@ -169,8 +169,9 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                     VMBase innerVm = propVal as VMBase;
                     if (innerVm != null)
                     {
-                        InitFromConfig(innerVm, valueBuilder, innerData);
-                        StorePropertyValue(propInfo, innerVm);
+                        VMState innerState = new VMState();
+                        innerState.InitFromConfig(innerVm, valueBuilder, innerData);
+                        stateValues.Add(propInfo.Name, innerState);
                     }
 
                     #endregion
