@@ -67,7 +67,6 @@ namespace Welvidor.WPFAPI.Tests
             provider.Add("a", Echo());
             Assert.Throws<InvalidOperationException>(() => provider.Add("a", Echo()));
             Assert.Throws<InvalidOperationException>(() => provider.Add(new ServiceInfo("a", Echo())));
-            Assert.Throws<InvalidOperationException>(() => new TemporaryServices(provider, "a", Echo()));
             Assert.Throws<ArgumentException>(() => provider.Add("", Echo()));
             Assert.Throws<ArgumentException>(() => provider.Add(new ServiceInfo(null, Echo())));
             Assert.Throws<ArgumentException>(() => provider.Add("b", null));

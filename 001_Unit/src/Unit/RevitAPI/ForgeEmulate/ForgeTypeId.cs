@@ -6,7 +6,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeEmulate
     /// ForgeTypeId is analog of Revit's ForgeTypeId: an identifier of a spec or a parameter group by its TypeId string.
     /// Two ids with the same TypeId are equal.
     /// </summary>
-    public class ForgeTypeId : IEquatable<ForgeTypeId>
+    public class ForgeTypeId
     {
         public ForgeTypeId()
             : this(String.Empty)
@@ -27,14 +27,10 @@ namespace Welvidor.RevitAPI.Unit.ForgeEmulate
             get { return typeId; }
         }
 
-        public bool Equals(ForgeTypeId other)
-        {
-            return other != null && typeId == other.typeId;
-        }
-
         public override bool Equals(object obj)
         {
-            return Equals(obj as ForgeTypeId);
+            ForgeTypeId other = obj as ForgeTypeId;
+            return other != null && typeId == other.typeId;
         }
 
         public override int GetHashCode()
