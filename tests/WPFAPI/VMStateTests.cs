@@ -40,6 +40,10 @@ namespace Welvidor.WPFAPI.Tests
             [RestorableProperty]
             public double Ratio { get; set; }
             [RestorableProperty]
+            public decimal Price { get; set; }
+            [RestorableProperty]
+            public DayOfWeek Day { get; set; }
+            [RestorableProperty]
             public Size Size { get; set; } = new Size { Width = 1, Unit = "m" };
             [RestorableProperty]
             public Margin Margin { get; set; } = new Margin();
@@ -62,7 +66,7 @@ namespace Welvidor.WPFAPI.Tests
 
         private static OuterVM Changed()
         {
-            OuterVM vm = new OuterVM { Name = "saved", Ratio = 2.5, Size = new Size { Width = 1.5, Unit = "mm" }, NotRestorable = "changed" };
+            OuterVM vm = new OuterVM { Name = "saved", Ratio = 2.5, Price = 1.5m, Day = DayOfWeek.Friday, Size = new Size { Width = 1.5, Unit = "mm" }, NotRestorable = "changed" };
             vm.Margin.Left = 7;
             vm.Inner.Name = "saved inner";
             vm.Inner.Count = 3;
@@ -112,6 +116,8 @@ namespace Welvidor.WPFAPI.Tests
             }
             Assert.Equal("saved", config["Name"]);
             Assert.Equal("2.5", config["Ratio"]);
+            Assert.Equal("1.5", config["Price"]);
+            Assert.Equal("Friday", config["Day"]);
             Assert.Equal("Width=1.5;Unit=mm", config["Size"]);
             Assert.Equal("Left=7", config["Margin"]);
             Dictionary<string, object> inner = Assert.IsType<Dictionary<string, object>>(config["Inner"]);
@@ -125,11 +131,28 @@ namespace Welvidor.WPFAPI.Tests
             restored.ApplyTo(fresh);
             Assert.Equal("saved", fresh.Name);
             Assert.Equal(2.5, fresh.Ratio);
+            Assert.Equal(1.5m, fresh.Price);
+            Assert.Equal(DayOfWeek.Friday, fresh.Day);
             Assert.Equal(1.5, fresh.Size.Width);
             Assert.Equal("mm", fresh.Size.Unit);
             Assert.Equal(7, fresh.Margin.Left);
             Assert.Equal("saved inner", fresh.Inner.Name);
             Assert.Equal(3, fresh.Inner.Count);
+
+            // A null string is left out of the config; an empty one comes back empty.
+            OuterVM blank = new OuterVM { Name = "", Size = new Size { Width = 2, Unit = null } };
+            blank.Inner.Name = null;
+            config = new VMState(blank).ValuesForConfig(blank, builder);
+            Assert.Equal("Width=2", config["Size"]);
+            Assert.False(((Dictionary<string, object>)config["Inner"]).ContainsKey("Name"));
+            fresh = new OuterVM();
+            restored = new VMState();
+            restored.InitFromConfig(fresh, builder, config);
+            restored.ApplyTo(fresh);
+            Assert.Equal("", fresh.Name);
+            Assert.Equal(2, fresh.Size.Width);
+            Assert.Equal("m", fresh.Size.Unit);
+            Assert.Equal("inner", fresh.Inner.Name);
         }
 
         [Fact]

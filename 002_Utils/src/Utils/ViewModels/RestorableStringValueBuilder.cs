@@ -37,11 +37,16 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                     {
                         continue;
                     }
+                    object propValue = property.GetValue(holder, null);
+                    if (propValue == null)
+                    {
+                        //Nothing to save: the property keeps its value when restored.
+                        continue;
+                    }
                     if (strVal.Length > 0)
                     {
                         strVal += ";";
                     }
-                    object propValue = property.GetValue(holder, null);
                     string propStrVal = string.Empty;
                     if (!ConvertToString(propValue, out propStrVal))
                     {
@@ -56,6 +61,11 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
             {
                 //The VM is basic: just a value
 
+                if (vmValue == null)
+                {
+                    //Nothing to save: the property keeps its value when restored.
+                    return false;
+                }
                 if (!ConvertToString(vmValue, out strVal))
                 {
                     throw new System.InvalidOperationException("Property type not supported");
@@ -153,7 +163,7 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
             }
             else if (propValue is ValueType)
             {
-                strVal = propValue.ToString();
+                strVal = Convert.ToString(propValue, CultureInfo.InvariantCulture);
                 if (propValue is Double)
                 {
                     strVal = strVal.Replace(',', '.');
@@ -171,7 +181,7 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
         /// </summary>
         private bool ConvertFromString(string strVal, ref object propValue)
         {
-            if (String.IsNullOrEmpty(strVal) || propValue == null)
+            if (strVal == null || propValue == null)
             {
                 return false;
             }
@@ -186,6 +196,10 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                     if (propValue is Guid)
                     {
                         propValue = new Guid(strVal);
+                    }
+                    else if (propValue is Enum)
+                    {
+                        propValue = Enum.Parse(propValue.GetType(), strVal);
                     }
                     else
                     {

@@ -63,6 +63,11 @@ namespace Welvidor.WPFAPI.Utils
                 throw new InvalidOperationException("StringFilterControl attached property must be used with FrameworkElement.");
             }
 
+            if (e.NewValue == null)
+            {
+                //Cleared: the helper of the old control detaches itself (see HandleConditionChanged).
+                return;
+            }
             IFilterControl<string> controlElem = e.NewValue as IFilterControl<string>;
             if (controlElem == null)
             {
@@ -91,6 +96,13 @@ namespace Welvidor.WPFAPI.Utils
 
         private void HandleConditionChanged(object sender)
         {
+            //The control was cleared or replaced on the target: detach from both.
+            if (GetStringFilterControl(target) != source)
+            {
+                source.FilterConditionChanged -= OnFilterConditionChanged;
+                target.DataContextChanged -= TargetDataContextChanged;
+                return;
+            }
             //Make sure that some property will be raised.
             IFilterableVM<string> dataContext = target.DataContext as IFilterableVM<string>;
             IFilterControl<string> control = sender as IFilterControl<string>;
