@@ -164,10 +164,6 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
             else if (propValue is ValueType)
             {
                 strVal = Convert.ToString(propValue, CultureInfo.InvariantCulture);
-                if (propValue is Double)
-                {
-                    strVal = strVal.Replace(',', '.');
-                }
             }
             else
             {
