@@ -29,7 +29,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
         /// FParameterType.GetName is analog of SpecTypeId name lookup.
         /// </summary>
         /// <param name="id">FParameterType.ValueInfo.Id identifier.
-        /// <br> Containing id's are more accessible via properties from WelvidorRevitAPIClassProperty.FParameterType.
+        /// <br> Containing id's are more accessible via properties from SpecTypeId.
         /// </br>
         /// </param>
         /// <returns>String representation Name of FParameterType.ValueInfo by FParameterType.ValueInfo.Id.</returns>
@@ -51,7 +51,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
         /// FParameterType.GetId returns the id of FParameterType object by its name.
         /// </summary>
         /// <param name="name">FParameterType.ValueInfo.Name string name.
-        /// <br> Containing enum names are more accessible to as related value-properties with names as WelvidorRevitAPIClassProperty.FParameterType.
+        /// <br> Containing enum names are more accessible to as related value-properties with names as ParameterType.
         /// </br>
         /// </param>
         /// <returns>FParameterType.ValueInfo.Id of FParameterType.ValueInfo by FParameterType.ValueInfo.Name.</returns>
@@ -330,9 +330,9 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
             mapByValue = new Dictionary<int, ValueInfo>();
             foreach (ValueInfo item in valueInfos)
             {
-                { mapByName.Add(item.Name, item); }
-                { mapById.Add(item.Id, item); }
-                { mapByValue.Add(item.Value, item); }
+                mapByName.Add(item.Name, item);
+                mapById.Add(item.Id, item);
+                mapByValue.Add(item.Value, item);
             }
         }
     }
