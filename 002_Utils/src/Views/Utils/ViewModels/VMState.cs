@@ -51,7 +51,7 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                             if (propVal != null && !typeof(VMState).IsAssignableFrom(propVal.GetType()))
                             {
                                 throw new System.InvalidOperationException(
-                                    String.Format("Nested restorable property value must be type of CRevVMState (property: {0}).",
+                                    String.Format("Nested restorable property value must be type of VMState (property: {0}).",
                                     propInfo.Name));
                             }
                             // Try to init nested VM
@@ -277,7 +277,7 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                     if (!typeof(VMBase).IsAssignableFrom(propValue.GetType()))
                     {
                         throw new System.InvalidOperationException(
-                            String.Format("Nested restorable property must be inherited from CRevVMBase (property: {0}).",
+                            String.Format("Nested restorable property must be inherited from VMBase (property: {0}).",
                             propInfo.Name));
                     }
                     // Valid nested target type
