@@ -113,10 +113,7 @@ namespace Welvidor.WPFAPI.SimpleServices
         {
             ServiceInfo serviceInfo = null;
 
-            if (!services.TryGetValue(id, out serviceInfo))
-            {
-                serviceInfo = null;
-            }
+            services.TryGetValue(id, out serviceInfo);
 
             return serviceInfo?.Service;
         }

@@ -29,7 +29,7 @@ namespace Welvidor.WPFAPI.ViewModels.Utils
                 #region Handle multi-property restorable VM objects.
 
                 IRestorablePropertyHolder holder = vmValue as IRestorablePropertyHolder;
-                PropertyInfo[] properties = holder.GetType().GetProperties(); ;
+                PropertyInfo[] properties = holder.GetType().GetProperties();
 
                 foreach (PropertyInfo property in properties)
                 {
